@@ -1,0 +1,6 @@
+namespace Nop.Web.Framework.Mvc
+{
+    public class BaseNopModel
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System.Web.Mvc;
+
+namespace Nop.Web.Controllers
+{
+    public abstract class BaseNopController : Controller
+    {
+    }
+}
