@@ -2,20 +2,12 @@ using System.Web.Mvc;
 using Nop.Plugin.Widgets.FacebookLike;
 using Nop.Plugin.Widgets.FacebookLike.Controllers;
 using Nop.Plugin.Widgets.FacebookLike.Models;
-using Nop.Services.Configuration;
 using Xunit;
 
 namespace Nop.Tests
 {
-    public class FacebookLikeTests
+    public class FacebookLikeTests : WidgetTests<FacebookLikeSettings, ConfigurationModel>
     {
-        private readonly SettingService _settingService = new SettingService();
-
-        private FacebookLikeSettings Settings()
-        {
-            return (FacebookLikeSettings)_settingService.LoadSetting(typeof(FacebookLikeSettings));
-        }
-
         private FacebookLikePlugin Plugin()
         {
             return new FacebookLikePlugin(_settingService, Settings());
@@ -24,11 +16,6 @@ namespace Nop.Tests
         private WidgetsFacebookLikeController Controller()
         {
             return new WidgetsFacebookLikeController(_settingService, Settings());
-        }
-
-        private static string Label(string property)
-        {
-            return ModelMetadataProviders.Current.GetMetadataForProperty(null, typeof(ConfigurationModel), property).DisplayName;
         }
 
         [Fact]

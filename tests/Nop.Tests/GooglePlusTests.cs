@@ -2,20 +2,12 @@ using System.Web.Mvc;
 using Nop.Plugin.Widgets.GooglePlus;
 using Nop.Plugin.Widgets.GooglePlus.Controllers;
 using Nop.Plugin.Widgets.GooglePlus.Models;
-using Nop.Services.Configuration;
 using Xunit;
 
 namespace Nop.Tests
 {
-    public class GooglePlusTests
+    public class GooglePlusTests : WidgetTests<GooglePlusSettings, ConfigurationModel>
     {
-        private readonly SettingService _settingService = new SettingService();
-
-        private GooglePlusSettings Settings()
-        {
-            return (GooglePlusSettings)_settingService.LoadSetting(typeof(GooglePlusSettings));
-        }
-
         private GooglePlusPlugin Plugin()
         {
             return new GooglePlusPlugin(_settingService, Settings());
@@ -24,11 +16,6 @@ namespace Nop.Tests
         private WidgetsGooglePlusController Controller()
         {
             return new WidgetsGooglePlusController(_settingService, Settings());
-        }
-
-        private static string Label(string property)
-        {
-            return ModelMetadataProviders.Current.GetMetadataForProperty(null, typeof(ConfigurationModel), property).DisplayName;
         }
 
         [Fact]

@@ -2,20 +2,12 @@ using System.Web.Mvc;
 using Nop.Plugin.Widgets.Twitter;
 using Nop.Plugin.Widgets.Twitter.Controllers;
 using Nop.Plugin.Widgets.Twitter.Models;
-using Nop.Services.Configuration;
 using Xunit;
 
 namespace Nop.Tests
 {
-    public class TwitterTests
+    public class TwitterTests : WidgetTests<TwitterSettings, ConfigurationModel>
     {
-        private readonly SettingService _settingService = new SettingService();
-
-        private TwitterSettings Settings()
-        {
-            return (TwitterSettings)_settingService.LoadSetting(typeof(TwitterSettings));
-        }
-
         private TwitterPlugin Plugin()
         {
             return new TwitterPlugin(_settingService, Settings());
@@ -24,11 +16,6 @@ namespace Nop.Tests
         private WidgetsTwitterController Controller()
         {
             return new WidgetsTwitterController(_settingService, Settings());
-        }
-
-        private static string Label(string property)
-        {
-            return ModelMetadataProviders.Current.GetMetadataForProperty(null, typeof(ConfigurationModel), property).DisplayName;
         }
 
         [Fact]
