@@ -30,8 +30,8 @@ namespace Nop.Plugin.Widgets.FacebookLike
 			if(string.IsNullOrWhiteSpace(_facebooklikeSettings.ButtonWidgetZone)) {
 				return new List<string>() { "header_selectors", "head_html_tag" };
 			} else {
-	            // After a save the list holds the chosen button zone, then the script zone. If the
-	            // admin picks the script zone for the button, the same name appears twice.
+	            // After a save the list holds the chosen button zone, then the script zone. The form
+	            // does not offer the script zone for the button.
 	            return new List<string>() { _facebooklikeSettings.ButtonWidgetZone, _facebooklikeSettings.ScriptWidgetZone};
 			}
         }

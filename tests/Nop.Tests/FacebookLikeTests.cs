@@ -40,7 +40,7 @@ namespace Nop.Tests
             var model = (ConfigurationModel)view.Model;
             Assert.Contains(view.ViewName + ".cshtml", typeof(FacebookLikePlugin).Assembly.GetManifestResourceNames());
             Assert.Equal(new[] { "<script>fb</script>", "<div>like</div>", "footer" }, new[] { model.LikeScriptCode, model.LikeButtonCode, model.ZoneId });
-            Assert.Equal(8, model.AvailableZones.Count);
+            Assert.Equal(7, model.AvailableZones.Count);
             Assert.Equal(new[] { "<script>fb</script>", "<div>like</div>", "footer", "head_html_tag" },
                 new[] { Settings().LikeScriptCode, Settings().LikeButtonCode, Settings().ButtonWidgetZone, Settings().ScriptWidgetZone });
             Assert.Equal(new[] { "footer", "head_html_tag" }, Plugin().GetWidgetZones());

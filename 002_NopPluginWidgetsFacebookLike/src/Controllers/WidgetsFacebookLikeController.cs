@@ -32,7 +32,6 @@ namespace Nop.Plugin.Widgets.FacebookLike.Controllers
             model.ZoneId = _facebookLikeSettings.ButtonWidgetZone;
             // Each Value must match a zone name that the store layouts render. The Text is only
             // the label shown to admins.
-            model.AvailableZones.Add(new SelectListItem() { Text = "<header> Header html tag", Value = "head_html_tag" });
             model.AvailableZones.Add(new SelectListItem() { Text = "<header> Header", Value = "header" });
             model.AvailableZones.Add(new SelectListItem() { Text = "<header> Selectors", Value = "header_selectors" });
             model.AvailableZones.Add(new SelectListItem() { Text = "After <body> start HTML tag", Value = "body_start_html_tag_after" });
