@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 PORT=${PORT:-8080}
 FCGI_PORT=${FCGI_PORT:-9000}
 dotnet build Nop.slnx
-web=$PWD/001_Nop/src/Web/Nop.Web
+web=$PWD/src/Web/Nop.Web
 run=$(mktemp -d)
 cat > "$run/nginx.conf" <<CONF
 daemon off;
